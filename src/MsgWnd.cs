@@ -36,7 +36,7 @@ namespace CSharp
                 if (first_word == DATA)          ///데이터를 출력후 받음
                 {
                     MessageBox.Show("DATA");
-                    szName = (sbyte*)((IntPtr)msg.LParam).ToPointer();
+                    szName = (sbyte*)msg.LParam.ToPointer();
                     sData = new String(szName);
                     MessageBox.Show(sData);
                 }
@@ -44,7 +44,7 @@ namespace CSharp
                 else if (first_word == STATUS_ANSWER)    ///스테이터스 요청후 받음
                 {
                     MessageBox.Show("STATUS");
-                    ansstatus = (sbyte*)((IntPtr)msg.LParam).ToPointer();
+                    ansstatus = (sbyte*)msg.LParam.ToPointer();
                     sertatus = String.Format("{0:X}", *ansstatus);
                     MessageBox.Show(sertatus);
                 }
