@@ -25,9 +25,9 @@ namespace CSharp
 
                 int first_word, second_word;
                 String sData;
-                sbyte* szName;
+                sbyte* szData;
 
-                String sertatus;
+                String sStatus;
                 sbyte* ansstatus;
 
                 first_word = (msg.WParam.ToInt32() >> 16) & 0xFFFF;
@@ -36,8 +36,8 @@ namespace CSharp
                 if (first_word == DATA)          ///데이터를 출력후 받음
                 {
                     MessageBox.Show("DATA");
-                    szName = (sbyte*)msg.LParam.ToPointer();
-                    sData = new String(szName);
+                    szData = (sbyte*)msg.LParam.ToPointer();
+                    sData = new String(szData);
                     MessageBox.Show(sData);
                 }
 
@@ -45,8 +45,8 @@ namespace CSharp
                 {
                     MessageBox.Show("STATUS");
                     ansstatus = (sbyte*)msg.LParam.ToPointer();
-                    sertatus = String.Format("{0:X}", *ansstatus);
-                    MessageBox.Show(sertatus);
+                    sStatus = String.Format("{0:X}", *ansstatus);
+                    MessageBox.Show(sStatus);
                 }
 
             }
